@@ -41,10 +41,6 @@ public class AdController : MonoBehaviour
 
 		AdController.noAds = PlayerPrefs.GetInt("noAds", 0);
 
-		// This overwrites the stored value, so every run behaves as if ad removal was bought and
-		// UsingInterstitials returns false.
-		AdController.noAds = 1;
-
 		MyAdsManager.Instance.SetCallback(OnAdsResult);
 	}
 
